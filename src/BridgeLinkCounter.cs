@@ -10,4 +10,13 @@ public partial class BridgeLinkCounter : Dictionary<BridgeLinkType, int>
     {
         this.SetZero();
     }
+
+    /// <summary>
+    /// Sets the count of every link type to 0.
+    /// </summary>
+    public void SetZero()
+    {
+        foreach (BridgeLinkType linkType in System.Enum.GetValues(typeof(BridgeLinkType)))
+            this[linkType] = 0;
+    }
 }
