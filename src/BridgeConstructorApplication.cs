@@ -24,14 +24,17 @@ public class BridgeConstructorApplication : TordeRelApplication
     }
 
     /// <summary>
-    /// Returns the Android URL on every platform; shopURL itself is only checked for emptiness in
-    /// Awake.
+    /// The shop URL of the platform the game runs on.
     /// </summary>
     public string shopURL_currentOS
     {
         get
         {
+#if UNITY_ANDROID
             return shopURL_Android;
+#else
+            return shopURL;
+#endif
         }
     }
 
@@ -39,7 +42,11 @@ public class BridgeConstructorApplication : TordeRelApplication
     {
         get
         {
+#if UNITY_ANDROID
             return shopURLFullVersion_Android;
+#else
+            return shopURLFullVersion;
+#endif
         }
     }
 

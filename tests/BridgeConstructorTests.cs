@@ -50,6 +50,7 @@ public class BridgeConstructorTests
         Assert.Contains("AppInfo version=1.0 language=" + language + " systemLanguage=" + language, log.ToString());
         Assert.Contains("OnApplicationPause(True)", output);
         Assert.Contains("OnApplicationQuit", output);
+        Assert.Equal("shop", application.shopURL_currentOS);
         Assert.True(application.IsPlaygroundMode());
     }
 
