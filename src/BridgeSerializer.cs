@@ -43,6 +43,7 @@ public class BridgeSerializer
         catch (Exception ex)
         {
             Debug.LogError("Exception during SerializeBridge: " + ex.Message);
+            return false;
         }
         return true;
     }

@@ -88,6 +88,8 @@ public class BridgeConstructorTests
         File.Delete(fileName);
         Assert.False(BridgeSerializer.DeSerializeBridge(fileName, out bridgeData));
         Assert.Contains("Exception during DeSerializeBridge", log.ToString());
+
+        Assert.False(BridgeSerializer.SerializeBridge(Path.Combine(fileName, "bridge.sav"), new BridgeSaveData()));
     }
 
     [Fact]
