@@ -47,7 +47,7 @@ public class BridgeConstructorTests
         Assert.Equal(0, QualitySettings.maxQueuedFrames);
         Assert.Equal("MainMenu", Application.loadedLevelName);
         Assert.Contains("Flurry event AppNotGenuine", output);
-        Assert.Contains("AppInfo version=1.0 language=" + language + " systemLanguage=" + language, log.ToString());
+        Assert.Contains("AppInfo version=1.0 language=" + language + " systemLanguage=" + language, output);
         Assert.Contains("OnApplicationPause(True)", output);
         Assert.Contains("OnApplicationQuit", output);
         Assert.Equal("shop", application.shopURL_currentOS);
